@@ -501,7 +501,7 @@ namespace CalnoLia
         {
             // WM_SIZING carries the drag rectangle through LParam, so there is nothing to adjust
             // without it.
-            if (m.LParam == nint.Zero) { return; }
+            if (m.LParam == IntPtr.Zero) { return; }
 
             RECT rect = (RECT)Marshal.PtrToStructure(m.LParam, typeof(RECT))!;
             int width = rect.right - rect.left;
@@ -1181,7 +1181,7 @@ namespace CalnoLia
             // other ticks show the time only.
             if (dt.Hour == 0 && dt.Minute == 0 && dt.Second == 0)
             {
-                return DateOnly.FromDateTime(dt).ToString();
+                return dt.ToString("d");
             }
             else
             {
@@ -1288,6 +1288,9 @@ namespace CalnoLia
 
             slaveParameterGrid.DataSource = setValueTable.Settings;
             SplitTableAreaPanel.Controls.Add(slaveParameterGrid, 0, 0);
+            // Mono binds a grid on a tab page that was never shown only when the page is shown; the
+            // form's BindingContext binds it now, as on .NET.
+            slaveParameterGrid.BindingContext = BindingContext;
         }
 
         private void SlaveParameterGrid_RowPrePaint(object? sender, DataGridViewRowPrePaintEventArgs e)
@@ -1313,7 +1316,7 @@ namespace CalnoLia
         private void SlaveParameterGrid_CellBeginEdit(object? sender, DataGridViewCellCancelEventArgs e)
         {
             // Read-only settings cannot be edited even though column 2 is editable.
-            if (setValueTable.Settings[e.RowIndex].Kind == SetValueTable.DataKind.RO_Read_Only)
+            if (setValueTable.Settings[e.RowIndex].Kind == SetValueTable.DataKind.ReadOnly)
             {
                 e.Cancel = true;
             }
@@ -1420,7 +1423,7 @@ namespace CalnoLia
             int rowIndex = e.RowIndex;
             int columnIndex = e.ColumnIndex;
 
-            if (setValueTable.Settings[rowIndex].Kind != SetValueTable.DataKind.RO_Read_Only)
+            if (setValueTable.Settings[rowIndex].Kind != SetValueTable.DataKind.ReadOnly)
             {
                 var value = slaveParameterGrid[columnIndex, rowIndex].Value;
                 // Combo cells hold text, not numbers. When the text does not parse, the index of
@@ -1767,10 +1770,14 @@ namespace CalnoLia
             StyleSettingSystemConfigGrid(systemConfigGrid);
 
             // スレーブ数分の行を追加
+            // Mono raises CellValueChanged for each value that Rows.Add sets, before the ID cell is
+            // filled, so the handler is detached while the rows are added.
+            systemConfigGrid.CellValueChanged -= systemConfigGrid_CellValueChanged;
             for (int i = 1; i <= kSlaveIdMax; i++)
             {
                 systemConfigGrid.Rows.Add(false, i, "スレーブ" + i.ToString());
             }
+            systemConfigGrid.CellValueChanged += systemConfigGrid_CellValueChanged;
 
             // セル表示設定
             systemConfigGrid.DefaultCellStyle.ForeColor = Color.Black;

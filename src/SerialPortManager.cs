@@ -61,7 +61,7 @@ namespace CalnoLia {
             serialPort.StopBits = form_setting.StopBit;                             // ストップビット
 			// Setting the threshold to Int32.MaxValue keeps DataReceived from firing on a byte
 			// count, so callers poll BytesToRead and call ReadBuffer instead.
-			serialPort.ReceivedBytesThreshold = Int32.MaxValue;                     // 受信イベントのしきい値
+			if (Type.GetType("Mono.Runtime") == null) serialPort.ReceivedBytesThreshold = Int32.MaxValue;                     // 受信イベントのしきい値
             serialPort.ReadBufferSize = 1024;
             serialPort.Handshake = Handshake.None;                                  // ハンドシェイク
 
@@ -72,7 +72,7 @@ namespace CalnoLia {
         public async Task SendRequest(Byte[] messageWithCrc) {
 			if(serialPort.IsOpen) {
 				// If the port is closed, nothing is sent and no error is raised.
-				await serialPort.BaseStream.WriteAsync(messageWithCrc);
+				await serialPort.BaseStream.WriteAsync(messageWithCrc, 0, messageWithCrc.Length);
 			}
 		}
 

@@ -96,6 +96,10 @@ namespace CalnoLia
         {
             // Names the six rows that can be hidden and sets their visibility to f_order; every
             // other row is left as it is.
+            // Mono also refuses to hide the row at the currency manager's position, so the position
+            // is moved to a row that is never hidden.
+            if (dataGridView.DataSource != null && Type.GetType("Mono.Runtime") != null)
+                dataGridView.BindingContext[dataGridView.DataSource].Position = (int)Items.応答待ち時間;
             foreach (DataGridViewRow row in dataGridView.Rows)
             {
                 // Matching is by the name in the first column, so the grid must already be bound

@@ -1,0 +1,17 @@
+using System.IO.Ports;
+
+namespace CalnoLia
+{
+    /// <summary>
+    /// Communication settings chosen in Form_ComSetup. SerialPortManager configures the port from
+    /// them, and SerialCommunication takes the response timeout and the send wait.
+    /// </summary>
+    public class SerialComSettings
+    {
+        public int BaudRate { get; set; } = 19200;         // ボーレート
+        public Parity Parity { get; set; } = Parity.None;  // パリティ
+        public StopBits StopBit { get; set; } = StopBits.Two; // ストップビット
+        public int SendWait { get; set; } = 10;             // 送信待ち時間[ms]
+        public int ResponseTimeout { get; set; } = 1000;    // 応答待ち時間[ms]
+    }
+}
