@@ -22,10 +22,17 @@ namespace CalnoLia
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's text box cell puts its own TextBox in place of the editing control, so its base
+            // is called only on .NET, where it hosts the control in the grid.
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            }
 
             if (DataGridView.EditingControl is NumericUpDownEditingControl control)
             {
+                control.EditingControlDataGridView = DataGridView;
+                control.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
                 control.Minimum = Minimum;
                 control.Maximum = Maximum;
                 control.DecimalPlaces = DecimalPlaces;

@@ -622,7 +622,7 @@ namespace CalnoLia
                     }
                     else
                     {
-                        Tab1_Selretro[slave_id].BackColor = Color.MidnightBlue;
+                        Tab1_Selretro[slave_id].BackColor = Selretro[slave_id].Device.CommunicationStatus == DeviceData._CommunicationStatus.kError ? Color.Gray : Color.MidnightBlue;
                         Tab1_Selretro[slave_id].Rate_ch1 = "―";
                         Tab1_Selretro[slave_id].Rate_ch2 = "―";
                         Tab1_Selretro[slave_id].UpdateStatus(kCh1, Form_OneUnit.RunStatus.kTurnOff);
@@ -729,8 +729,8 @@ namespace CalnoLia
 
         private void InitializePlotView()
         {
-            SplitGraphAreaPanel.Controls.Add(formsPlot_Rate, 1, 0);
-            SplitGraphAreaPanel.Controls.Add(formsPlot_Status, 2, 0);
+            SplitGraphAreaPanel.Controls.Add(formsPlot_Rate, 0, 1);
+            SplitGraphAreaPanel.Controls.Add(formsPlot_Status, 0, 2);
 
             for (int slav_id = 0; slav_id < kSlaveIdMax; ++slav_id)
             {
@@ -1281,7 +1281,9 @@ namespace CalnoLia
 
             // イベントハンドラの登録
             slaveParameterGrid.CellBeginEdit += new DataGridViewCellCancelEventHandler(SlaveParameterGrid_CellBeginEdit);
-            slaveParameterGrid.CellValidated += new DataGridViewCellEventHandler(SlaveParameterGrid_CellValidated);
+            // Mono raises CellValidated before the edited value is committed, so the write follows
+            // CellEndEdit, which comes after the commit on .NET and Mono alike.
+            slaveParameterGrid.CellEndEdit += new DataGridViewCellEventHandler(SlaveParameterGrid_CellValidated);
             slaveParameterGrid.RowPrePaint += new DataGridViewRowPrePaintEventHandler(SlaveParameterGrid_RowPrePaint);
             slaveParameterGrid.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(SlaveParameterGrid_DataBindingComplete);
             slaveParameterGrid.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(SlaveParameterGrid_EditingControlShowing);
@@ -1823,8 +1825,8 @@ namespace CalnoLia
                 if (Selretro[slave_id] != null)
                 {
                     Selretro[slave_id].Device.Name = systemConfigGrid.Rows[e.RowIndex].Cells["device_name"].Value?.ToString() ?? string.Empty;
-                    // The check box value may be a bool or the strings "True"/"False" set by load.
-                    // Convert.ToBoolean accepts both.
+                    // The check box value is a bool (Mono draws the strings "True"/"False" unchecked).
+                    // Convert.ToBoolean also accepts those strings.
                     Selretro[slave_id].Device.IsRegistered = Convert.ToBoolean(systemConfigGrid.Rows[e.RowIndex].Cells["isUse"].Value);
                 }
                 UpdateTab1Device(slave_id);
@@ -1882,7 +1884,7 @@ namespace CalnoLia
                         if (values.Length == 2 && bool.TryParse(values[1], out bool isUse))
                         {
                             systemConfigGrid.Rows[i - 1].Cells["device_name"].Value = values[0];
-                            systemConfigGrid.Rows[i - 1].Cells["isUse"].Value = values[1];
+                            systemConfigGrid.Rows[i - 1].Cells["isUse"].Value = isUse;
                         }
                         else
                         {
@@ -1903,11 +1905,11 @@ namespace CalnoLia
             {
                 Properties.Settings.Default[$"slave_{i}"] = $"スレーブ{i},False";
                 systemConfigGrid.Rows[i - 1].Cells["device_name"].Value = $"スレーブ{i}";
-                systemConfigGrid.Rows[i - 1].Cells["isUse"].Value = "False";
+                systemConfigGrid.Rows[i - 1].Cells["isUse"].Value = false;
             }
             // The defaults register only slave 1, so a fresh install has one unit to poll.
             Properties.Settings.Default["slave_1"] = $"スレーブ1,True";
-            systemConfigGrid.Rows[0].Cells["isUse"].Value = "True";
+            systemConfigGrid.Rows[0].Cells["isUse"].Value = true;
             Properties.Settings.Default.Save();
         }
 

@@ -41,7 +41,7 @@ namespace CalnoLia
             // cmb_BaudRate
             // 
             cmb_BaudRate.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmb_BaudRate.Location = new Point(160, 16);
+            cmb_BaudRate.Location = new Point(176, 16);
             cmb_BaudRate.Name = "cmb_BaudRate";
             cmb_BaudRate.Size = new Size(120, 27);
             cmb_BaudRate.TabIndex = 1;
@@ -58,7 +58,7 @@ namespace CalnoLia
             // cmb_Parity
             // 
             cmb_Parity.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmb_Parity.Location = new Point(160, 52);
+            cmb_Parity.Location = new Point(176, 52);
             cmb_Parity.Name = "cmb_Parity";
             cmb_Parity.Size = new Size(120, 27);
             cmb_Parity.TabIndex = 3;
@@ -74,7 +74,7 @@ namespace CalnoLia
             // 
             // numUpDown_SendWait
             // 
-            numUpDown_SendWait.Location = new Point(160, 88);
+            numUpDown_SendWait.Location = new Point(176, 88);
             numUpDown_SendWait.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             numUpDown_SendWait.Name = "numUpDown_SendWait";
             numUpDown_SendWait.Size = new Size(120, 27);
@@ -92,7 +92,7 @@ namespace CalnoLia
             // numUpDown_Timeout
             // 
             numUpDown_Timeout.Increment = new decimal(new int[] { 100, 0, 0, 0 });
-            numUpDown_Timeout.Location = new Point(160, 124);
+            numUpDown_Timeout.Location = new Point(176, 124);
             numUpDown_Timeout.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             numUpDown_Timeout.Minimum = new decimal(new int[] { 100, 0, 0, 0 });
             numUpDown_Timeout.Name = "numUpDown_Timeout";
@@ -103,7 +103,7 @@ namespace CalnoLia
             // btn_OK
             // 
             btn_OK.DialogResult = DialogResult.OK;
-            btn_OK.Location = new Point(80, 168);
+            btn_OK.Location = new Point(96, 168);
             btn_OK.Name = "btn_OK";
             btn_OK.Size = new Size(96, 32);
             btn_OK.TabIndex = 8;
@@ -114,7 +114,7 @@ namespace CalnoLia
             // btn_Cancel
             // 
             btn_Cancel.DialogResult = DialogResult.Cancel;
-            btn_Cancel.Location = new Point(184, 168);
+            btn_Cancel.Location = new Point(200, 168);
             btn_Cancel.Name = "btn_Cancel";
             btn_Cancel.Size = new Size(96, 32);
             btn_Cancel.TabIndex = 9;
@@ -127,7 +127,7 @@ namespace CalnoLia
             AutoScaleDimensions = new SizeF(96F, 96F);
             AutoScaleMode = AutoScaleMode.Dpi;
             CancelButton = btn_Cancel;
-            ClientSize = new Size(300, 216);
+            ClientSize = new Size(316, 216);
             Controls.Add(lbl_BaudRate);
             Controls.Add(cmb_BaudRate);
             Controls.Add(lbl_Parity);
