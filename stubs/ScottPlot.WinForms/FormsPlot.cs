@@ -6,6 +6,8 @@ using System.IO;
 using System.Windows.Forms;
 using ScottPlot.Interactivity;
 using ScottPlot.Interactivity.UserActions;
+using SkiaSharp;
+using Image = ScottPlot.Image;
 
 namespace ScottPlot.WinForms
 {
@@ -32,8 +34,11 @@ namespace ScottPlot.WinForms
             if (Width < 1 || Height < 1)
                 return;
 
-            byte[] png = Plot.GetImage(Width, Height).GetImageBytes();
-            using MemoryStream stream = new(png);
+            // Rendered through the Multiplot, so that its layout maps mouse pixels to the plot.
+            using SKSurface surface = SKSurface.Create(new SKImageInfo(Width, Height));
+            Multiplot.Render(surface.Canvas, new PixelRect(new PixelSize(Width, Height)));
+            using Image image = new(surface);
+            using MemoryStream stream = new(image.GetImageBytes());
             using Bitmap bitmap = new(stream);
             e.Graphics.DrawImage(bitmap, 0, 0, Width, Height);
         }
