@@ -8,10 +8,10 @@ namespace CalnoLia
     /// </summary>
     public class SerialComSettings
     {
-        public int BaudRate { get; set; } = 19200;         // ボーレート
-        public Parity Parity { get; set; } = Parity.None;  // パリティ
-        public StopBits StopBit { get; set; } = StopBits.Two; // ストップビット
-        public int SendWait { get; set; } = 10;             // 送信待ち時間[ms]
-        public int ResponseTimeout { get; set; } = 1000;    // 応答待ち時間[ms]
+        public int BaudRate { get; set; }          // ボーレート
+        public Parity Parity { get; set; }         // パリティ
+        public StopBits StopBit { get; set; }      // ストップビット
+        public int SendWait { get; set; }          // 送信待ち時間[ms]
+        public int ResponseTimeout { get; set; }   // 応答待ち時間[ms]
     }
 }
