@@ -26,15 +26,12 @@ namespace UnitSimulator
         private readonly ushort[] registers = new ushort[(int)Register.Count];
         private readonly long[] moved = new long[2]; // 総移動パルス
 
-        public SimulatedUnit(int address)
+        public SimulatedUnit()
         {
-            Address = address;
             registers[(int)Register.ProductType] = 0 << 12 | 123; // CA2, Ver1.23
             registers[(int)Register.StartupInput_ch1] = 1;
             registers[(int)Register.StartupInput_ch2] = 1;
         }
-
-        public int Address { get; }
 
         public ushort this[Register register]
         {

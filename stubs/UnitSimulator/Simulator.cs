@@ -18,7 +18,7 @@ namespace UnitSimulator
         public Simulator(string linePath, IEnumerable<int> addresses)
         {
             line = new FileStream(linePath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
-            units = addresses.ToDictionary(address => address, address => new SimulatedUnit(address));
+            units = addresses.ToDictionary(address => address, address => new SimulatedUnit());
             stepTimer = new Timer(_ => { foreach (SimulatedUnit unit in units.Values) unit.Step(); }, null, StepMilliseconds, StepMilliseconds);
             new Thread(Serve) { IsBackground = true }.Start();
         }
@@ -60,7 +60,7 @@ namespace UnitSimulator
         }
 
         // Reply to one request, or null for a bad CRC or a unit that is not simulated.
-        public byte[]? Answer(byte[] request)
+        private byte[]? Answer(byte[] request)
         {
             if (!Crc16(request, 6).SequenceEqual(request.Skip(6)) || !units.TryGetValue(request[0], out SimulatedUnit? unit))
                 return null;
