@@ -324,7 +324,10 @@ namespace CalnoLia
             ResetTableItem(Selretro[draw_slave_id]);
             btn_ComStart.Text = "通信開始";
 
-            SaveOperationData();
+            lock (LockObject)
+            {
+                SaveOperationData();
+            }
 
             groupBox_DataStoreSetting.Enabled = true;
             systemConfigGrid.Enabled = true;
@@ -339,17 +342,22 @@ namespace CalnoLia
 
             csv_rows_limit = GetCsvRowsLimit();
             csv_rows_interval = GetCsvRowsInterval();
+            csv_store_path = txtBox_StorePath.Text;
 
             serialPortManager.OpenPort();
             serialCommunication.StartCommunication();
 
             // The UI switches to the running state only if the port really opened. Otherwise the
-            // button keeps saying 通信開始.
+            // button keeps saying 通信開始 and the progress bar is stopped again.
             if (serialPortManager.IsPortOpen())
             {
                 f_in_communication = true;
                 SystemConfigEnable(false);
                 btn_ComStart.Text = "通信停止";
+            }
+            else
+            {
+                ProgressBarStop();
             }
         }
 
@@ -370,7 +378,10 @@ namespace CalnoLia
                 btn_ComStart.Text = "通信開始";
             }
 
-            SaveOperationData();
+            lock (LockObject)
+            {
+                SaveOperationData();
+            }
 
             btn_ComStart.Enabled = true;
         }
@@ -686,6 +697,9 @@ namespace CalnoLia
         private int csv_rows_limit;
         private int csv_rows_offset;
         private int csv_rows_interval = 1;
+        // Read from txtBox_StorePath at start, so the rollover save on the background loop does not
+        // touch the control. The folder cannot be changed while communicating.
+        private string csv_store_path = "";
         private System.Windows.Forms.Timer GraphTimer = null!;
         private int draw_slave_id;
         private bool f_scale_changed;
@@ -930,9 +944,9 @@ namespace CalnoLia
         {
             while (true)
             {
-                // LockObject is shared with GraphTimer_Tick. This loop runs on a thread-pool task
-                // and adds to the lists, while the tick copies them with ToArray. Without the
-                // lock, a copy could see lists of different lengths.
+                // LockObject is shared with GraphTimer_Tick and the save on stop. This loop runs on
+                // a thread-pool task and adds to the lists, while the tick copies them with ToArray.
+                // Without the lock, a copy could see lists of different lengths.
                 lock (LockObject)
                 {
                     if (f_in_communication)
@@ -1033,7 +1047,7 @@ namespace CalnoLia
 
         private void SaveOperationData()
         {
-            string dir_path = txtBox_StorePath.Text;
+            string dir_path = csv_store_path;
             DateTime now = DateTime.Now;
             DateTime[] list_time = TimeList.ToArray();
 
@@ -1063,7 +1077,7 @@ namespace CalnoLia
                     string directory;
                     // An empty path means files go under the application folder, as the tooltip
                     // says.
-                    if (txtBox_StorePath.Text == null || txtBox_StorePath.Text == "")
+                    if (dir_path == null || dir_path == "")
                     {
                         directory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OperationData", "Addr" + (slave_id + 1).ToString());
                     }
@@ -1085,12 +1099,13 @@ namespace CalnoLia
                     try
                     {
                         // A failed write is reported for each slave. The offset still advances, so
-                        // those rows are not retried.
+                        // those rows are not retried. The message is shown on the UI thread, as the
+                        // rollover save runs on the background loop.
                         File.WriteAllLines(csvFileName, csvLines, Encoding.UTF8);
                     }
                     catch
                     {
-                        MessageBox.Show("正常に保存されませんでした。", "エラー", MessageBoxButtons.OK);
+                        BeginInvoke(new MethodInvoker(delegate { MessageBox.Show("正常に保存されませんでした。", "エラー", MessageBoxButtons.OK); }));
                     }
                 }
             }
@@ -1858,8 +1873,8 @@ namespace CalnoLia
             for (int i = 0; i < 9; i++)
             {
                 string key = $"slave_{i + 1}";
-                // Each slave is stored as "name,True|False". A comma inside the name would split
-                // into three fields on load.
+                // Each slave is stored as "name,True|False". Load takes the last field as the flag,
+                // so a comma inside the name is kept.
                 string value = $"{systemConfigGrid.Rows[i].Cells["device_name"].Value},{systemConfigGrid.Rows[i].Cells["isUse"].Value}";
                 Properties.Settings.Default[key] = value;
             }
@@ -1879,11 +1894,11 @@ namespace CalnoLia
                     if (storedValue != null)
                     {
                         string[] values = storedValue.Split(',');
-                        // Any entry that is not exactly name plus a parseable bool throws, and the
-                        // catch resets all nine slaves to defaults, not just the bad one.
-                        if (values.Length == 2 && bool.TryParse(values[1], out bool isUse))
+                        // Any entry that does not end in a parseable bool after the name throws, and
+                        // the catch resets all nine slaves to defaults, not just the bad one.
+                        if (values.Length >= 2 && bool.TryParse(values[values.Length - 1], out bool isUse))
                         {
-                            systemConfigGrid.Rows[i - 1].Cells["device_name"].Value = values[0];
+                            systemConfigGrid.Rows[i - 1].Cells["device_name"].Value = string.Join(",", values, 0, values.Length - 1);
                             systemConfigGrid.Rows[i - 1].Cells["isUse"].Value = isUse;
                         }
                         else

@@ -52,8 +52,8 @@ namespace CalnoLia {
         }
 
         public void ConfigurePort(SerialComSettings form_setting) {
-            // PortName can only be changed while the port is closed, because SerialPort throws if
-            // it is set on an open port.
+            // PortName and ReadBufferSize can only be changed while the port is closed, because
+            // SerialPort throws if they are set on an open port.
             if(!serialPort.IsOpen) serialPort.PortName = mainForm.Cmb_ComPort.Text;  // ポート名
             serialPort.BaudRate = form_setting.BaudRate;                            // ボーレート
             serialPort.DataBits = 8;                                                // データビット
@@ -62,7 +62,7 @@ namespace CalnoLia {
 			// Setting the threshold to Int32.MaxValue keeps DataReceived from firing on a byte
 			// count, so callers poll BytesToRead and call ReadBuffer instead.
 			if (Type.GetType("Mono.Runtime") == null) serialPort.ReceivedBytesThreshold = Int32.MaxValue;                     // 受信イベントのしきい値
-            serialPort.ReadBufferSize = 1024;
+            if(!serialPort.IsOpen) serialPort.ReadBufferSize = 1024;
             serialPort.Handshake = Handshake.None;                                  // ハンドシェイク
 
             serialPort.DataReceived += new SerialDataReceivedEventHandler(SerialPort_DataReceived);

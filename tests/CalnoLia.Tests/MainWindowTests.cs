@@ -192,7 +192,7 @@ namespace CalnoLia.Tests
         public void CsvRollsOverAtThePeriodLimitWithTheChosenInterval()
         {
             string folder = Path.Combine(Path.GetTempPath(), "csv-" + Guid.NewGuid().ToString("N"));
-            Ui.Get<TextBox>(form, "txtBox_StorePath").Text = folder;
+            Ui.Set(form, "csv_store_path", folder);
             Ui.Get<RadioButton>(form, "radioBtn_Interval_5s").Checked = true;
             Assert.Equal(5, Ui.Call(form, "GetCsvRowsInterval"));
             Ui.Set(form, "csv_rows_interval", 2);

@@ -37,6 +37,12 @@ namespace CalnoLia.Tests
             Assert.Equal(3000, unit.Ch1.PulseRange);
             Assert.Equal(OperationData._StartUp.ON, unit.Ch2.IsStartupOn);
             Assert.Contains("Addr3: 応答タイムアウト", form.TxtBox_ModbusLog.Text);
+
+            // Settings applied again while the port is open reach it.
+            SerialPortManager manager = Ui.Get<SerialPortManager>(form, "serialPortManager");
+            manager.Setting.BaudRate = 9600;
+            manager.ConfigurePort(manager.Setting);
+            Assert.Equal(9600, manager.BaudRate);
         }
 
         [Fact]
@@ -101,6 +107,34 @@ namespace CalnoLia.Tests
                 Assert.True(lines.Length >= 5);
             }
             Assert.False(Directory.Exists(Path.Combine(folder, "OperationData", "Addr4")));
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void ARolloverWhileCommunicatingReportsAFailedWriteOnTheWindow()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "csv-" + Guid.NewGuid().ToString("N"));
+            Ui.Get<TextBox>(form, "txtBox_StorePath").Text = folder;
+            // Unit 1's file names for the next minute are taken by folders, so its writes fail.
+            for (int second = 0; second < 60; second++)
+            {
+                Directory.CreateDirectory(Path.Combine(folder, "OperationData", "Addr1", "Addr1" + DateTime.Now.AddSeconds(second).ToString("_yyyyMMdd_HHmmss") + ".csv"));
+            }
+            line.Start(form);
+            Ui.Set(form, "csv_rows_limit", 3);
+
+            string addr2 = Path.Combine(folder, "OperationData", "Addr2");
+            List<string> titles = Ui.Answering(() =>
+            {
+                Assert.True(Ui.WaitUntil(() => Directory.Exists(addr2)));
+                Ui.Set(form, "csv_rows_limit", int.MaxValue / 2);
+                Ui.Pump(500);
+                Assert.Equal(5, File.ReadAllLines(Directory.GetFiles(addr2).Single()).Length);
+                Directory.Delete(Path.Combine(folder, "OperationData", "Addr1"), true);
+                line.Stop(form);
+            });
+
+            Assert.Equal(["エラー"], titles);
             Directory.Delete(folder, true);
         }
 

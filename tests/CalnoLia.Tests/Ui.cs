@@ -81,7 +81,8 @@ namespace CalnoLia.Tests
 
         /// <summary>
         /// Runs action (which opens modal windows) while a timer answers each window that opens:
-        /// answer gets the window and closes it. Returns the titles of the windows answered.
+        /// answer gets the window and closes it. Returns the titles of the windows answered, marked
+        /// when a window was opened by another thread than the program's window.
         /// </summary>
         public static List<string> Answering(Action action, Action<Form>? answer = null)
         {
@@ -91,7 +92,7 @@ namespace CalnoLia.Tests
             {
                 foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    titles.Add(window.Text);
+                    titles.Add(window.InvokeRequired ? window.Text + " (other thread)" : window.Text);
                     if (answer != null && window.GetType().Name != "MessageBoxForm") answer(window);
                     else window.DialogResult = DialogResult.OK;
                 }
