@@ -29,7 +29,7 @@ namespace CalnoLia
             tabPage1 = new TabPage();
             Tab1_LayoutPanel = new TableLayoutPanel();
             tabPage2 = new TabPage();
-            SplitHrizontalPanel = new TableLayoutPanel();
+            SplitHorizontalPanel = new TableLayoutPanel();
             SplitGraphAreaPanel = new TableLayoutPanel();
             SlaveStatusPanel = new TableLayoutPanel();
             btn_LatestPlot = new Button();
@@ -85,7 +85,7 @@ namespace CalnoLia
             tabControl1.SuspendLayout();
             tabPage1.SuspendLayout();
             tabPage2.SuspendLayout();
-            SplitHrizontalPanel.SuspendLayout();
+            SplitHorizontalPanel.SuspendLayout();
             SplitGraphAreaPanel.SuspendLayout();
             SlaveStatusPanel.SuspendLayout();
             SplitTableAreaPanel.SuspendLayout();
@@ -291,7 +291,7 @@ namespace CalnoLia
             // 
             // tabPage2
             // 
-            tabPage2.Controls.Add(SplitHrizontalPanel);
+            tabPage2.Controls.Add(SplitHorizontalPanel);
             tabPage2.Font = new Font("Yu Gothic UI", 10.2F, FontStyle.Regular, GraphicsUnit.Point, 128);
             tabPage2.ForeColor = Color.Black;
             tabPage2.Location = new Point(4, 34);
@@ -303,21 +303,21 @@ namespace CalnoLia
             tabPage2.Text = "個別";
             tabPage2.UseVisualStyleBackColor = true;
             // 
-            // SplitHrizontalPanel
+            // SplitHorizontalPanel
             // 
-            SplitHrizontalPanel.ColumnCount = 2;
-            SplitHrizontalPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 70F));
-            SplitHrizontalPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30F));
-            SplitHrizontalPanel.Controls.Add(SplitGraphAreaPanel, 0, 0);
-            SplitHrizontalPanel.Controls.Add(SplitTableAreaPanel, 1, 0);
-            SplitHrizontalPanel.Dock = DockStyle.Fill;
-            SplitHrizontalPanel.Location = new Point(3, 1);
-            SplitHrizontalPanel.Margin = new Padding(3, 2, 3, 2);
-            SplitHrizontalPanel.Name = "SplitHrizontalPanel";
-            SplitHrizontalPanel.RowCount = 1;
-            SplitHrizontalPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            SplitHrizontalPanel.Size = new Size(941, 577);
-            SplitHrizontalPanel.TabIndex = 0;
+            SplitHorizontalPanel.ColumnCount = 2;
+            SplitHorizontalPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 70F));
+            SplitHorizontalPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30F));
+            SplitHorizontalPanel.Controls.Add(SplitGraphAreaPanel, 0, 0);
+            SplitHorizontalPanel.Controls.Add(SplitTableAreaPanel, 1, 0);
+            SplitHorizontalPanel.Dock = DockStyle.Fill;
+            SplitHorizontalPanel.Location = new Point(3, 1);
+            SplitHorizontalPanel.Margin = new Padding(3, 2, 3, 2);
+            SplitHorizontalPanel.Name = "SplitHorizontalPanel";
+            SplitHorizontalPanel.RowCount = 1;
+            SplitHorizontalPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            SplitHorizontalPanel.Size = new Size(941, 577);
+            SplitHorizontalPanel.TabIndex = 0;
             // 
             // SplitGraphAreaPanel
             // 
@@ -1076,7 +1076,7 @@ namespace CalnoLia
             tabControl1.ResumeLayout(false);
             tabPage1.ResumeLayout(false);
             tabPage2.ResumeLayout(false);
-            SplitHrizontalPanel.ResumeLayout(false);
+            SplitHorizontalPanel.ResumeLayout(false);
             SplitGraphAreaPanel.ResumeLayout(false);
             SlaveStatusPanel.ResumeLayout(false);
             SlaveStatusPanel.PerformLayout();
@@ -1123,7 +1123,7 @@ namespace CalnoLia
         private TabPage tabPage1;
         private TableLayoutPanel Tab1_LayoutPanel;
         private TabPage tabPage2;
-        private TableLayoutPanel SplitHrizontalPanel;
+        private TableLayoutPanel SplitHorizontalPanel;
         private TableLayoutPanel SplitGraphAreaPanel;
         private TableLayoutPanel SlaveStatusPanel;
         private Button btn_LatestPlot;

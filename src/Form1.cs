@@ -304,7 +304,7 @@ namespace CalnoLia
             else if (btn_ComStart.Text == "通信停止")
             {
                 if (serialPortManager.IsPortOpen())
-                    await ModbusCommunicaitonStop();
+                    await ModbusCommunicationStop();
             }
         }
 
@@ -361,7 +361,7 @@ namespace CalnoLia
             }
         }
 
-        private async Task ModbusCommunicaitonStop()
+        private async Task ModbusCommunicationStop()
         {
             btn_ComStart.Enabled = false;
 
@@ -725,7 +725,7 @@ namespace CalnoLia
             // finishes, since both run on the UI thread.
             InitializePlotTimer();
             InitializePlotView();
-            InitializedSharedAxes();
+            InitializeSharedAxes();
             InitializeLegend();
             SetAxisLatestPlot();
             InitializeCmbSlaveIdSelect();
@@ -746,12 +746,12 @@ namespace CalnoLia
             SplitGraphAreaPanel.Controls.Add(formsPlot_Rate, 0, 1);
             SplitGraphAreaPanel.Controls.Add(formsPlot_Status, 0, 2);
 
-            for (int slav_id = 0; slav_id < kSlaveIdMax; ++slav_id)
+            for (int slave_id = 0; slave_id < kSlaveIdMax; ++slave_id)
             {
-                PlotList_RateCh1[slav_id] = [];
-                PlotList_RateCh2[slav_id] = [];
-                PlotList_StatusCh1[slav_id] = [];
-                PlotList_StatusCh2[slav_id] = [];
+                PlotList_RateCh1[slave_id] = [];
+                PlotList_RateCh2[slave_id] = [];
+                PlotList_StatusCh1[slave_id] = [];
+                PlotList_StatusCh2[slave_id] = [];
             }
 
             formsPlot_Rate.Plot.Add.SignalXY(TimeList.ToArray(), PlotList_RateCh1[draw_slave_id].ToArray());
@@ -1216,7 +1216,7 @@ namespace CalnoLia
             lower_limit.LinePattern = upper_limit.LinePattern = ScottPlot.LinePattern.Dotted;
         }
 
-        private void InitializedSharedAxes()
+        private void InitializeSharedAxes()
         {
             SetAxisLatestPlot();
             UpdateLinkedPlots();
