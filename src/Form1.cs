@@ -1298,7 +1298,7 @@ namespace CalnoLia
             slaveParameterGrid.CellBeginEdit += new DataGridViewCellCancelEventHandler(SlaveParameterGrid_CellBeginEdit);
             // Mono raises CellValidated before the edited value is committed, so the write follows
             // CellEndEdit, which comes after the commit on .NET and Mono alike.
-            slaveParameterGrid.CellEndEdit += new DataGridViewCellEventHandler(SlaveParameterGrid_CellValidated);
+            slaveParameterGrid.CellEndEdit += new DataGridViewCellEventHandler(SlaveParameterGrid_CellEndEdit);
             slaveParameterGrid.RowPrePaint += new DataGridViewRowPrePaintEventHandler(SlaveParameterGrid_RowPrePaint);
             slaveParameterGrid.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(SlaveParameterGrid_DataBindingComplete);
             slaveParameterGrid.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(SlaveParameterGrid_EditingControlShowing);
@@ -1430,7 +1430,7 @@ namespace CalnoLia
         /// <summary>
         /// DataGridViewのセルの値が変更された時の処理
         /// </summary>
-        private void SlaveParameterGrid_CellValidated(object? sender, DataGridViewCellEventArgs e)
+        private void SlaveParameterGrid_CellEndEdit(object? sender, DataGridViewCellEventArgs e)
         {
             // Only column 2 (書込値) triggers a write, and only while communicating. Edits made
             // offline stay in the cell and are not sent.
