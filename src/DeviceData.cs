@@ -35,6 +35,6 @@ namespace CalnoLia
         //登録状態
         public bool IsRegistered { get { return f_registered; } set { f_registered = value; } }
         //ソフトウェアバージョン
-        public double SoftVersion { get { return soft_version; } set { soft_version = (double)value / 100.0; } }
+        public double SoftVersion { get { return soft_version; } set { soft_version = value / 100.0; } }
     }
 }

@@ -8,7 +8,7 @@ namespace CalnoLia
         private static float aspect_ratio = 1.396f;
         private int default_form_height;
         private int default_form_width;
-        private readonly SlaveDevice[] Selretro = new SlaveDevice[9];
+        private readonly SlaveDevice[] Selretro = new SlaveDevice[kSlaveIdMax];
 
         private const int WM_SIZING = 0x0214;
 
@@ -97,7 +97,7 @@ namespace CalnoLia
             default_form_height = this.Size.Height;
             // The ratio is taken from the designer size, replacing the static default before any
             // resize.
-            aspect_ratio = (float)default_form_width / ((float)default_form_height);
+            aspect_ratio = (float)default_form_width / default_form_height;
         }
 
         /// Form_Main Load
@@ -491,21 +491,18 @@ namespace CalnoLia
             {
                 if (this.WindowState == FormWindowState.Maximized)
                 {
-                    int width = this.Size.Width;
-                    UpdateTab1ContentsSize(width);
+                    UpdateTab1ContentsSize(this.Size.Width);
                 }
                 else if (this.WindowState == FormWindowState.Normal)
                 {
-                    int width = this.Size.Width;
-                    UpdateTab1ContentsSize(width);
+                    UpdateTab1ContentsSize(this.Size.Width);
                 }
             }
         }
 
         private void Form1_ResizeEnd(object sender, EventArgs e)
         {
-            int width = this.Size.Width;
-            UpdateTab1ContentsSize(width);
+            UpdateTab1ContentsSize(this.Size.Width);
         }
 
         private static void WindowSizeChange(ref Message m)
@@ -861,7 +858,7 @@ namespace CalnoLia
                     // The combo item text is the 1-based slave ID, so one is subtracted to index
                     // Selretro.
                     draw_slave_id = int.Parse(cmb.SelectedItem.ToString() == null ? "1" : cmb.SelectedItem.ToString()!) - 1;
-                    lbl_Tab2DeviceName.Text = Selretro[draw_slave_id].Device.Name.ToString();
+                    lbl_Tab2DeviceName.Text = Selretro[draw_slave_id].Device.Name;
                 }
             }
         }
@@ -1569,7 +1566,7 @@ namespace CalnoLia
                     return;
             }
 
-            byte[] data = [0x00, (byte)fun_code, high, low];
+            byte[] data = [0x00, fun_code, high, low];
             serialCommunication.SendWriteMessage(draw_slave_id + 1, data);
         }
 
@@ -1870,7 +1867,7 @@ namespace CalnoLia
 
         private void SaveSystemSettings()
         {
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < kSlaveIdMax; i++)
             {
                 string key = $"slave_{i + 1}";
                 // Each slave is stored as "name,True|False". Load takes the last field as the flag,
@@ -1885,7 +1882,7 @@ namespace CalnoLia
         {
             try
             {
-                for (int i = 1; i <= 9; i++)
+                for (int i = 1; i <= kSlaveIdMax; i++)
                 {
                     string key = $"slave_{i}";
                     string? storedValue = Properties.Settings.Default[key]?.ToString();
@@ -1916,7 +1913,7 @@ namespace CalnoLia
 
         private void UseDefaultSystemSettings()
         {
-            for (int i = 1; i <= 9; i++)
+            for (int i = 1; i <= kSlaveIdMax; i++)
             {
                 Properties.Settings.Default[$"slave_{i}"] = $"スレーブ{i},False";
                 systemConfigGrid.Rows[i - 1].Cells["device_name"].Value = $"スレーブ{i}";
