@@ -66,7 +66,7 @@ namespace CalnoLia
             Step8,
         }
 
-        /// control classs
+        /// control classes
         private SerialPortManager serialPortManager { get; set; }
         public SerialCommunication serialCommunication { get; set; }
         private LogManager logManager { get; set; }
@@ -542,7 +542,7 @@ namespace CalnoLia
             }
             // Writing the rectangle back into the message is what makes Windows use the adjusted
             // size during the drag.
-            Marshal.StructureToPtr(rect, m.LParam, true);  // apply ajusted values
+            Marshal.StructureToPtr(rect, m.LParam, true);  // apply adjusted values
         }
 
         public ComboBox Cmb_ComPort { get { return cmb_ComPort; } }
@@ -1158,9 +1158,9 @@ namespace CalnoLia
         /// <summary>
         /// Y軸の範囲を固定
         /// </summary>
-        /// <param pName="formsPlot"></param>
-        /// <param pName="y_min"></param>
-        /// <param pName="y_max"></param>
+        /// <param name="formsPlot"></param>
+        /// <param name="y_min"></param>
+        /// <param name="y_max"></param>
         private static void AxisLockVertical(ScottPlot.WinForms.FormsPlot formsPlot, int y_min, int y_max)
         {
             ScottPlot.AxisRules.LockedVertical rule = new(formsPlot.Plot.Axes.Left, y_min, y_max);
